@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Reflection;
-using AutoMate.Resources.Accessibility;
 using AutoMate.Resources.Accessibility.UI;
 using Xunit;
 
